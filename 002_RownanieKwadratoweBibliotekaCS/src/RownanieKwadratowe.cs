@@ -24,6 +24,8 @@ namespace RownanieKwadratoweBibliotekaCS
 
         public RownanieKwadratowe(double a, double b = 0.0, double c = 0.0)
         {
+            if (a == 0.0)
+                throw new ArgumentException("Współczynnik a nie może być równy zero");
             this.a = a; this.b = b; this.c = c;
 
             var _delta = delta();
@@ -56,7 +58,6 @@ namespace RownanieKwadratoweBibliotekaCS
 
         public double X1
         {
-            // With a == 0 this divides by zero and yields infinity or NaN rather than throwing.
             get { return (-b - DeltaPierwiastek) / (2.0 * a); }
         }
 
