@@ -9,14 +9,14 @@ namespace RownanieKwadratoweKonsolaCS
         {
             Console.WriteLine("Rozwiązywanie równania kwadratowego");
             Console.WriteLine("Podaj współczynniki równania:");
-            double a = pobierzWspolczynnik("a");
-            double b = pobierzWspolczynnik("b");
-            double c = pobierzWspolczynnik("c");
             RownanieKwadratowe rownanie = null;
             try
             {
+                double a = pobierzWspolczynnik("a");
+                double b = pobierzWspolczynnik("b");
+                double c = pobierzWspolczynnik("c");
                 Console.WriteLine("Tworzę równanie kwadratowe dla a={0}, b={1}, c={2}", a, b, c);
-                // Any exception from construction or the root properties is reported in red
+                // Any exception from reading, construction or the root properties is reported in red
                 // instead of ending the program.
                 rownanie = new RownanieKwadratowe(a, b, c);
                 Console.WriteLine("X1=" + rownanie.X1 + ", X2=" + rownanie.X2);
@@ -39,9 +39,10 @@ namespace RownanieKwadratoweKonsolaCS
             {
                 Console.Write(nazwaZmiennej + "=");
                 string wejscie = Console.ReadLine();
+                if (wejscie == null)
+                    throw new Exception("Brak danych wejściowych");
                 // double.TryParse uses the current culture, so the decimal separator accepted
-                // depends on system settings. A null from ReadLine at end of input fails parsing,
-                // and the loop keeps asking.
+                // depends on system settings.
                 parsowanieOK = double.TryParse(wejscie, out wspolczynnik);
             } while (!parsowanieOK);
             return wspolczynnik;
