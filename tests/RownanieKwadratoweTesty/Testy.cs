@@ -28,6 +28,12 @@ namespace RownanieKwadratoweTesty
             Assert.Throws<Exception>(() => rownanie.X1);
             Assert.Throws<Exception>(() => rownanie.X2);
         }
+
+        [Fact]
+        public void ZeroweARzucaWyjatek()
+        {
+            Assert.Throws<ArgumentException>(() => new RownanieKwadratowe(0, 2, 4));
+        }
     }
 
     public class TestyKonsoli
@@ -56,6 +62,13 @@ namespace RownanieKwadratoweTesty
         {
             string wyjscie = Uruchom("1\n0\n1\n");
             Assert.Contains("Błąd: Delta jest ujemna, pierwiastek jest liczbą urojoną", wyjscie);
+        }
+
+        [Fact]
+        public void KoniecWejsciaWypisujeBlad()
+        {
+            string wyjscie = Uruchom("1\n");
+            Assert.Contains("Błąd: Brak danych wejściowych", wyjscie);
         }
     }
 }
